@@ -58,8 +58,34 @@ public class JohnsSaveSystem : MonoBehaviour
 
     public void SavePlayer()
     {
+        Vector3 position = AdvancedPlayerMobile.transform.position;
+        Vector3 rotation = AdvancedPlayerMobile.transform.eulerAngles;
+        PlayerX = position.x;
+        PlayerY = position.y;
+        PlayerZ = position.z;
+        rPlayerX = rotation.x;
+        rPlayerY = rotation.y;
+        rPlayerZ = rotation.z;
+        PlayerPrefs.SetFloat("PlayerX", PlayerX);
+        PlayerPrefs.SetFloat("PlayerY", PlayerY);
+        PlayerPrefs.SetFloat("PlayerZ", PlayerZ);
+        PlayerPrefs.SetFloat("rPlayerX", rPlayerX);
+        PlayerPrefs.SetFloat("rPlayerY", rPlayerY);
+        PlayerPrefs.SetFloat("rPlayerZ", rPlayerZ);
     }
     public void LoadPlayer()
     {
+        if (!PlayerPrefs.HasKey("PlayerX"))
+        {
+            return;
+        }
+        PlayerX = PlayerPrefs.GetFloat("PlayerX");
+        PlayerY = PlayerPrefs.GetFloat("PlayerY");
+        PlayerZ = PlayerPrefs.GetFloat("PlayerZ");
+        rPlayerX = PlayerPrefs.GetFloat("rPlayerX");
+        rPlayerY = PlayerPrefs.GetFloat("rPlayerY");
+        rPlayerZ = PlayerPrefs.GetFloat("rPlayerZ");
+        AdvancedPlayerMobile.transform.position = new Vector3(PlayerX, PlayerY, PlayerZ);
+        AdvancedPlayerMobile.transform.eulerAngles = new Vector3(rPlayerX, rPlayerY, rPlayerZ);
     }
 }

@@ -16,11 +16,7 @@ namespace UnityEngine
 
 	public class Transform { public Vector3 position, eulerAngles; }
 
-	public class Component
-	{
-		public GameObject gameObject;
-		public Transform transform => gameObject.transform;
-	}
+	public class Component { public GameObject gameObject; }
 
 	public class Behaviour : Component { public bool enabled = true; }
 

@@ -6,11 +6,11 @@ public class ExampleTests
 {
 	static string[] Run(params string[] lines)
 	{
-		StringWriter output = new StringWriter();
+		StringWriter output = new();
 		Console.SetIn(new StringReader(string.Join("\n", lines) + "\n"));
 		Console.SetOut(output);
 		Program.Main();
-		return output.ToString().Split('\n', StringSplitOptions.RemoveEmptyEntries);
+		return output.ToString().Split('\n');
 	}
 
 	[Fact]
@@ -48,5 +48,14 @@ public class ExampleTests
 	public void LoadSceneDataPausesAndHidesButtonsOnly()
 	{
 		Assert.StartsWith("time=0 soundPaused=False menu=False buttons=False hud=True ", Run("soundon", "LoadSceneData")[1]);
+	}
+
+	[Fact]
+	public void SavedPlayerOutlivesRunUntilNewGame()
+	{
+		Run("move 1 2 3", "turn 0 90 0", "SavePlayer");
+		Assert.EndsWith("position=(1, 2, 3) rotation=(0, 90, 0)", Run("LoadPlayer")[0]);
+		Run("loadGameLevel1");
+		Assert.EndsWith("position=(5, 5, 5) rotation=(0, 0, 0)", Run("move 5 5 5", "LoadPlayer")[1]);
 	}
 }
